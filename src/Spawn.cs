@@ -1,6 +1,7 @@
 /*
- * Moves the object to startPoint on Start and back there on touching a killbox trigger. Touching a
- * savePoint trigger stores its position in curSavePos.
+ * Moves the object to startPoint on Start and stores that position in curSavePos. Touching a
+ * savePoint trigger stores its position in curSavePos, and touching a killbox trigger moves it
+ * back to curSavePos.
  */
 using UnityEngine;
 
@@ -21,7 +22,7 @@ public class Spawn : MonoBehaviour {
 			
 		}
 		if(other.tag == "killbox"){
-			transform.position = startPoint.transform.position;
+			transform.position = curSavePos;
 		}
 		
 	}

@@ -213,6 +213,9 @@ public class pmenu1 : MonoBehaviour {
 	
 	void OnGUI() {
 
+		if (knop && GUI.Button(new Rect(screenWJump / posxJump, screenHJump / posyJump, screenWJump / widtJump, screenHJump / heighJump), "", JumpStyle)) {
+			knopJump = true;
+				}
 		if (knop && GUI.RepeatButton(new Rect(screenWPodcat / posxPodcat, screenHPodcat / posyPodcat, screenWPodcat / widtPodcat, screenHPodcat / heighPodcat), "", PodcatStyle)) {
 			knopPodcat = true;
 				}
@@ -330,7 +333,7 @@ public class pmenu1 : MonoBehaviour {
 				
 			}
 
-			if (GUI.Button (new Rect (screenWFNo / posxFNo, screenHFNo / posyFNo, screenWFNo / widtFResume, screenHFNo / heighFNo), "", FNoStyle)) {
+			if (GUI.Button (new Rect (screenWFNo / posxFNo, screenHFNo / posyFNo, screenWFNo / widtFNo, screenHFNo / heighFNo), "", FNoStyle)) {
 				go = false;
 				menuon = true;
 			}
@@ -341,6 +344,7 @@ public class pmenu1 : MonoBehaviour {
 			GUI.Box(new Rect(screenWTheEnd/posxTheEnd,screenHTheEnd/posyTheEnd,screenWTheEnd/widtTheEnd,screenHTheEnd/heighTheEnd),"",TheEndStyle);
 			if (GUI.Button (new Rect (screenWTheEndMenu / posxTheEndMenu, screenHTheEndMenu / posyTheEndMenu, screenWTheEndMenu / widtTheEndMenu, screenHTheEndMenu / heighTheEndMenu), "", TheEndMenuStyle)) {
 				GameObject.Find("Global").GetComponent<GlobalScore>().score = 0;
+				Time.timeScale = 1f;
 				Application.LoadLevel (MainMenu);
 			}
 			
