@@ -27,12 +27,18 @@ public class Game {
 
 	public int score { get { return GameObject.Find ("Global").GetComponent<GlobalScore> ().score; } }
 
-	// From the main menu to Level1's first frame.
-	public static Game Level1 () {
+	// From the main menu to the level list.
+	public static Game LevelList () {
 		var g = new Game ();
 		g.Run ("");
 		g.Press ("PlayStyle");
 		g.Run ("");
+		return g;
+	}
+
+	// From the main menu to Level1's first frame.
+	public static Game Level1 () {
+		var g = LevelList ();
 		Assert.Contains ("loaded Level1", g.Press ("OneStyle"));
 		g.Run ("");
 		return g;

@@ -4,10 +4,7 @@ using Xunit;
 public class MenuTests {
 	[Fact]
 	public void PanelsOpenAndTheirBackButtonsReturn () {
-		var g = new Game ();
-		g.Run ("");
-		g.Press ("PlayStyle");
-		g.Run ("");
+		var g = Game.LevelList ();
 		Assert.True (g.Drawn ("OneStyle"));
 		Assert.False (g.Drawn ("PlayStyle"));
 		g.Press ("NazadStyle");
@@ -28,10 +25,7 @@ public class MenuTests {
 
 	[Fact]
 	public void LockedLevelsAreCoveredUntilLevelSaveReachesThem () {
-		var g = new Game ();
-		g.Run ("");
-		g.Press ("PlayStyle");
-		g.Run ("");
+		var g = Game.LevelList ();
 		Assert.True (g.Drawn ("ThreeCloseStyle"));
 		Assert.DoesNotContain ("loaded", g.Press ("ThreeStyle"));
 		PlayerPrefs.SetInt ("LevelSave", 3);

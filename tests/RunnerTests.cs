@@ -16,21 +16,17 @@ public class RunnerTests {
 	[Fact]
 	public void UpArrowTapAndJumpButtonJumpAndJumpAgainInTheAir () {
 		var g = Game.Level1 ();
-		g.Run ("key UpArrow");
-		Assert.Equal (12f, g.body.velocity.y, 3);
-		g.Run ("wait 5");
-		g.Run ("key UpArrow");
-		Assert.Equal (11f, g.body.velocity.y, 3);
-		g.Run ("wait 5");
-		g.Run ("key UpArrow");
-		Assert.True (g.body.velocity.y < 11f);
-		g.Run ("wait 60");
-		g.Run ("tap");
-		Assert.Equal (12f, g.body.velocity.y, 3);
-		g.Run ("wait 5");
-		g.Run ("tap");
-		Assert.Equal (11f, g.body.velocity.y, 3);
-		g.Run ("wait 60");
+		foreach (var jump in new[] { "key UpArrow", "tap" }) {
+			g.Run (jump);
+			Assert.Equal (12f, g.body.velocity.y, 3);
+			g.Run ("wait 5");
+			g.Run (jump);
+			Assert.Equal (11f, g.body.velocity.y, 3);
+			g.Run ("wait 5");
+			g.Run (jump);
+			Assert.True (g.body.velocity.y < 11f);
+			g.Run ("wait 60");
+		}
 		g.Press ("JumpStyle");
 		g.Run ("");
 		Assert.Equal (12f, g.body.velocity.y, 3);
@@ -53,10 +49,7 @@ public class RunnerTests {
 
 	[Fact]
 	public void SpawnPlacesAtStartAndKillboxReturnsToTheLastSavePoint () {
-		var g = new Game ();
-		g.Run ("");
-		g.Press ("PlayStyle");
-		g.Run ("");
+		var g = Game.LevelList ();
 		g.Press ("OneStyle");
 		GameObject.Find ("StartPoint").transform.position = new Vector3 (3, 1);
 		g.Run ("");

@@ -54,9 +54,9 @@ namespace UnityEngine {
 				Vector3 from = g.transform.position, to = from + (Vector3)(body.velocity * step);
 				foreach (var o in GameObject.all) {
 					var c = o.GetComponent<Collider2D> ();
-					if (o == g || c == null || body.velocity.y > 0) continue;
+					if (o == g || c == null) continue;
 					bool across = Math.Abs (to.x - c.transform.position.x) < halfW + c.size.x / 2;
-					if (across && from.y - half >= c.top - 0.001f && to.y - half < c.top) {
+					if (across && body.velocity.y <= 0 && from.y - half >= c.top - 0.001f && to.y - half < c.top) {
 						to.y = c.top + half;
 						body.velocity.y = 0;
 					}
