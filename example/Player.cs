@@ -34,6 +34,7 @@ public class Player {
 
 	void Load (int index) {
 		GameObject.all.RemoveAll (g => g.name != "Global");
+		started.IntersectWith (GameObject.all);
 		scene = scenes[index];
 		cell = 0;
 		var ground = new GameObject ("Ground") { layer = groundLayer };

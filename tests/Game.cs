@@ -12,14 +12,17 @@ public class Game {
 
 	public string Run (string line) { return player.Run (line); }
 
+	// The control drawn in the last frame with that style, or null.
+	public GUI.Control Control (string style) { return GUI.drawn.Find (d => d.style != null && d.style.name == style); }
+
+	public bool Drawn (string style) { return Control (style) != null; }
+
 	// Clicks the middle of the control drawn in the last frame with that style.
 	public string Press (string style) {
-		var c = GUI.drawn.Find (d => d.style != null && d.style.name == style);
+		var c = Control (style);
 		Assert.NotNull (c);
 		return Run ("click " + (c.rect.x + c.rect.width / 2) + " " + (c.rect.y + c.rect.height / 2));
 	}
-
-	public bool Drawn (string style) { return GUI.drawn.Exists (d => d.style != null && d.style.name == style); }
 
 	public Rigidbody2D body { get { return player.character.GetComponent<Rigidbody2D> (); } }
 

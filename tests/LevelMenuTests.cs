@@ -25,7 +25,7 @@ public class LevelMenuTests {
 		g.Press ("FmenuStyle");
 		g.player.character.GetComponent<pmenu1> ().widtFNo = Screen.width / 50f;
 		g.Press ("FmenuKnopStyle");
-		Assert.Equal (50f, GUI.drawn.Find (d => d.style.name == "FNoStyle").rect.width, 3);
+		Assert.Equal (50f, g.Control ("FNoStyle").rect.width, 3);
 		g.Press ("FNoStyle");
 		g.Run ("");
 		Assert.True (g.Drawn ("FResumeStyle"));
@@ -75,6 +75,6 @@ public class LevelMenuTests {
 		var g = Game.Level1 ();
 		GameObject.Find ("Global").GetComponent<GlobalScore> ().score = 7;
 		g.Run ("");
-		Assert.Equal ("7", GUI.drawn.Find (d => d.style.name == "FFOFStyle").text);
+		Assert.Equal ("7", g.Control ("FFOFStyle").text);
 	}
 }
