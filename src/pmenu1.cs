@@ -205,7 +205,7 @@ public class pmenu1 : MonoBehaviour {
 			if(!isGrounded)
 				rigidbody2D.AddForce(new Vector2(0, -90));
 			anim.SetBool("Down", true);
-		} else 
+		} else if (!Input.GetKey(KeyCode.DownArrow))
 		{anim.SetBool("Down", false);}
 
 	}

@@ -41,10 +41,14 @@ public class RunnerTests {
 		float vy = g.body.velocity.y;
 		g.Run ("key DownArrow");
 		Assert.Equal (vy + step, g.body.velocity.y, 3);
+		Assert.Equal (true, g.Anim ("Down"));
 		g.Press ("PodcatStyle");
 		vy = g.body.velocity.y;
 		g.Run ("");
 		Assert.Equal (vy + step, g.body.velocity.y, 3);
+		Assert.Equal (true, g.Anim ("Down"));
+		g.Run ("");
+		Assert.Equal (false, g.Anim ("Down"));
 	}
 
 	[Fact]
