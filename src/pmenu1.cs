@@ -24,9 +24,6 @@ public class pmenu1 : MonoBehaviour {
 	bool GUIpom = false;
 	bool imputOtwo = false;
 	bool knop = true;
-	public pmenu1() {
-		
-	}
 	bool menuDead = false;
 	bool menuFmenu = false;
 	public int unlcokLevel;
